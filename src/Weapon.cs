@@ -1,0 +1,5 @@
+public class Weapon
+{
+    public bool initialized;
+    public WeaponData weaponData;
+}
