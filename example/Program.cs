@@ -23,10 +23,15 @@ public class Program
         panel.AddComponent<ChoiceWeaponPanel>();
     }
 
+    public static GList WeaponList()
+    {
+        return GRoot.inst.GetChild("ChoiceWeapons")?.asCom.GetChild("list").asList;
+    }
+
     // A player's tap on the weapon list's item with this title.
     public static void Click(string title)
     {
-        GList list = GRoot.inst.GetChild("ChoiceWeapons")?.asCom.GetChild("list").asList;
+        GList list = WeaponList();
         for (int i = 0; list != null && i < list.numItems; i++)
         {
             if (((GButton)list.GetChildAt(i)).title == title)

@@ -21,7 +21,7 @@ public class GameTests
 
     static GButton Item(int index)
     {
-        return (GButton)GRoot.inst.GetChild("ChoiceWeapons").asCom.GetChild("list").asList.GetChildAt(index);
+        return (GButton)Program.WeaponList().GetChildAt(index);
     }
 
     static void Open()
@@ -52,7 +52,7 @@ public class GameTests
         Open();
         Program.Click("Pistol");
         Assert.Same(Scripts.hammer.weapons[0], Scripts.hammer.currentWeapon);
-        Assert.Null(GRoot.inst.GetChild("ChoiceWeapons"));
+        Assert.Null(Program.WeaponList());
         Assert.Equal(1f, Time.timeScale);
         Assert.Equal(1f, Scripts.audioManager.music.volume);
         Assert.Contains("plays Interface/UnPause", output.ToString());
@@ -70,7 +70,7 @@ public class GameTests
         Program.Click("Shotgun");
         Window window = (Window)GRoot.inst.GetChildAt(GRoot.inst.numChildren - 1);
         Assert.Equal("Shotgun", window.contentPane.GetChild("title").text);
-        Assert.NotNull(GRoot.inst.GetChild("ChoiceWeapons"));
+        Assert.NotNull(Program.WeaponList());
         Assert.Null(Scripts.hammer.currentWeapon);
     }
 
