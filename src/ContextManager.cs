@@ -142,26 +142,24 @@ public class ContextManager
         // Every ancestor up to the first one named "Interface" (not included), or up to the scene
         // root, gets the same state. This lets a screen under an inactive parent appear, but
         // hiding it also hides those parents and their other children.
-        int i = 0;
-        List<GameObject> go_list = new List<GameObject>();
+        List<GameObject> ancestors = new List<GameObject>();
         Transform parent = go.transform.parent;
-        GameObject Object = parent != null ? parent.gameObject : null;
+        GameObject parentObject = parent != null ? parent.gameObject : null;
 
-        while (Object != null && Object.name != "Interface")
+        while (parentObject != null && parentObject.name != "Interface")
         {
-            go_list.Add(Object);
-            parent = go_list[i].transform.parent;
-            Object = parent != null ? parent.gameObject : null;
-            i++;
+            ancestors.Add(parentObject);
+            parent = parentObject.transform.parent;
+            parentObject = parent != null ? parent.gameObject : null;
         }
 
-        if (go_list.Count > 0)
+        if (ancestors.Count > 0)
         {
-            foreach (GameObject Object_1 in go_list)
+            foreach (GameObject ancestor in ancestors)
             {
-                if (Object_1.activeSelf != state)
+                if (ancestor.activeSelf != state)
                 {
-                    Object_1.SetActive(state);
+                    ancestor.SetActive(state);
                 }
             }
         }
